@@ -558,10 +558,9 @@ namespace OPEN_ROBOT_Class_Library
 					{
 						returnStr[0] = "READ_ERROR";
 						retriesDone++;
-						// Timeouts and bad start characters share the same counter. Unlike the
-						// timeout branch, the check here is >=, so with numRetries = 0 or 1 a
-						// single mismatched reply ends the loop with "READ_ERROR" and no resend.
-						if (retriesDone >= numRetries)
+						// Timeouts and bad start characters share the same counter, so a command
+						// is written at most numRetries + 1 times in all.
+						if (retriesDone > numRetries)
 						{
 							break;
 						}
@@ -1175,11 +1174,10 @@ namespace OPEN_ROBOT_Class_Library
 
 					foreach (char x in strRem.ToCharArray())     //convert each character to hex
 					{
-						// Each character becomes its code in hex with no zero padding. A character
-						// below 0x10 gives one digit, so conHex can be shorter than 8 digits and
-						// will no longer line up byte by byte.
+						// Each character becomes its code as two hex digits, so conHex lines up
+						// byte by byte.
 						byte y = Convert.ToByte(x);
-						conHex += y.ToString("X");
+						conHex += y.ToString("X2");
 
 					}
 

@@ -76,13 +76,11 @@ namespace OPEN_ROBOT_Tests
 
         static readonly Dictionary<string, Func<OPEN_ROBOT_Functions, string>> Reads = new Dictionary<string, Func<OPEN_ROBOT_Functions, string>>
         {
-            { "H", robot => robot.Halt_Agent(300, 0) },
             { "A", robot => robot.Refresh_AD_Readings(300, 0) },
             { "T", robot => robot.Refresh_RFID_Reading(300, 0) },
         };
 
         [Theory]
-        [InlineData("H", "x", "READ_ERROR")]
         [InlineData("A", "a", "MISSING_DATA")]
         [InlineData("T", "tn", "NO_TAG")]
         [InlineData("T", "t123", "MISSING_DATA")]
@@ -100,13 +98,13 @@ namespace OPEN_ROBOT_Tests
         [Fact]
         public void A_tag_read_as_four_characters_gives_all_three_forms()
         {
-            using (Driven_Robot link = new Driven_Robot(sent => "tABCD"))
+            using (Driven_Robot link = new Driven_Robot(sent => "tA\u0001BC"))
             {
                 OPEN_ROBOT_Functions robot = Open(link.Port);
                 Assert.Equal("OK", robot.Refresh_RFID_Reading(300, 0));
-                Assert.Equal("ABCD", robot.ROBOT_Parameters.strASCIIRFID);
-                Assert.Equal("41424344", robot.ROBOT_Parameters.strHexRFID);
-                Assert.Equal(0x41424344, robot.ROBOT_Parameters.intRFID);
+                Assert.Equal("A\u0001BC", robot.ROBOT_Parameters.strASCIIRFID);
+                Assert.Equal("41014243", robot.ROBOT_Parameters.strHexRFID);
+                Assert.Equal(0x41014243, robot.ROBOT_Parameters.intRFID);
                 robot.Close_Serial_Port();
             }
         }

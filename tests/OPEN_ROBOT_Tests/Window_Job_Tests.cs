@@ -207,14 +207,16 @@ namespace OPEN_ROBOT_Tests
             }
         }
 
-        [Fact]
-        public void Retries_resend_a_command_the_robot_does_not_answer()
+        [Theory]
+        [InlineData(null, "The operation has timed out.")]
+        [InlineData("x", "READ_ERROR")]
+        public void Retries_resend_a_command_that_gets_no_reply_or_a_wrong_one(string reply, string error)
         {
-            using (Driven_Robot robot = new Driven_Robot(command => null))
+            using (Driven_Robot robot = new Driven_Robot(command => reply))
             using (Robot_Window window = new Robot_Window(robot.Port))
             {
                 window.Set("nmbNumRetries", 2);
-                Assert.Equal("The operation has timed out.", window.Click("bStop"));
+                Assert.Equal(error, window.Click("bStop"));
                 Assert.Equal(new[] { "H", "H", "H" }, robot.Commands);
             }
         }
