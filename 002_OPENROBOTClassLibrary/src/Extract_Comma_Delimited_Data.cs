@@ -1,5 +1,3 @@
-using System;
-
 namespace OPEN_ROBOT_Class_Library
 {
 	public partial class OPEN_ROBOT_Functions
