@@ -256,14 +256,14 @@ namespace OPEN_ROBOT_GUI
         #region FORM EVENT HANDLER CODE
         private void mnuCOM_Open_Click(object sender, EventArgs e)
         {
-            // Both combo boxes must hold text before opening. Close_Serial_Port clears them, so
-            // each reopen needs a fresh choice.
+            // Both combo boxes must hold text before opening. Close_Serial_Port clears their
+            // selections, so each reopen needs a fresh choice.
             if ((cmbComPort.Text == "") || (cmbBaudRate.Text == ""))
             {
                 MessageBox.Show("Select COM Port and Baud Rate!");
                 return;
             }
-            strComPort = cmbComPort.SelectedItem.ToString();
+            strComPort = cmbComPort.Text;
             intBaudRate = Convert.ToInt32(cmbBaudRate.SelectedItem);
             // The timer starts before the thread, so an open that never returns is cut off after
             // the 5000 ms interval set in the designer. The open itself runs on a worker thread,
@@ -290,9 +290,9 @@ namespace OPEN_ROBOT_GUI
             string[] serialPorts = OpenRobotLib.Get_Port_List();
             for (int x=0;x<serialPorts.Length;x++)
                 cmbComPort.Items.Add(serialPorts[x]);
-            // This is the process working directory at load time, and the Help manual path is
-            // built from it.
-            strApplicationDir = System.Environment.CurrentDirectory;
+            // The program's own folder, whatever the working directory, and the Help manual path
+            // is built from it.
+            strApplicationDir = Application.StartupPath;
         }
 
         /// <summary>
@@ -679,11 +679,16 @@ namespace OPEN_ROBOT_GUI
 
         /// <summary>
         /// Prepends, so the newest message is at the top and a handler that adds several lines
-        /// shows them in reverse order. The write goes through SetDataText, which marshals it when
-        /// called from the port-opening thread.
+        /// shows them in reverse order. Called from the port-opening thread, it marshals itself to
+        /// the UI thread, so the text is read and written there.
         /// </summary>
         private void Add_Message(string strMsg)
         {
+            if (this.txtData.InvokeRequired)
+            {
+                this.Invoke(new SetTextCallback(Add_Message), new object[] { strMsg });
+                return;
+            }
             String oldData = txtData.Text;
             SetDataText(strMsg+"\r\n" + oldData);
            
@@ -979,7 +984,7 @@ namespace OPEN_ROBOT_GUI
             // mnuFile_Exit
             // 
             this.mnuFile_Exit.Name = "mnuFile_Exit";
-            this.mnuFile_Exit.ShortcutKeys = System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.X;
+            this.mnuFile_Exit.ShortcutKeys = System.Windows.Forms.Keys.Alt | System.Windows.Forms.Keys.X;
             this.mnuFile_Exit.Size = new System.Drawing.Size(141, 22);
             this.mnuFile_Exit.Text = "Exit";
             this.mnuFile_Exit.Click += new System.EventHandler(this.mnuFile_Exit_Click);
@@ -1004,7 +1009,7 @@ namespace OPEN_ROBOT_GUI
             // mnuCOM_Close
             // 
             this.mnuCOM_Close.Name = "mnuCOM_Close";
-            this.mnuCOM_Close.ShortcutKeys = System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.C;
+            this.mnuCOM_Close.ShortcutKeys = System.Windows.Forms.Keys.Alt | System.Windows.Forms.Keys.C;
             this.mnuCOM_Close.Size = new System.Drawing.Size(151, 22);
             this.mnuCOM_Close.Text = "Close";
             this.mnuCOM_Close.Click += new System.EventHandler(this.mnuCOM_Close_Click);

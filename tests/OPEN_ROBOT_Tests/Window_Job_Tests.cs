@@ -1,3 +1,5 @@
+using System;
+using System.Reflection;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Xunit;
@@ -21,6 +23,40 @@ namespace OPEN_ROBOT_Tests
                 Assert.StartsWith("Serial Port is Closed.", window.Get<TextBox>("txtData").Text);
                 Assert.True(window.Get<ComboBox>("cmbComPort").Enabled);
                 Assert.NotEqual("Robot Stopped", window.Click("bStop"));
+            }
+        }
+
+        [Fact]
+        public void A_port_name_typed_into_the_box_opens()
+        {
+            using (Driven_Robot robot = new Driven_Robot(command => "h"))
+            using (Robot_Window window = new Robot_Window())
+            {
+                window.Get<ToolStripMenuItem>("mnuCOM_Close").PerformClick();
+                window.Get<TextBox>("txtData").Text = "";
+                window.Get<ComboBox>("cmbComPort").Text = robot.Port;
+                window.Get<ComboBox>("cmbBaudRate").SelectedItem = "9600";
+                window.Get<ToolStripMenuItem>("mnuCOM_Open").PerformClick();
+                window.Wait_For("Serial Port is Open");
+                Assert.Equal("Robot Stopped", window.Click("bStop"));
+                Assert.Equal(new[] { "H" }, robot.Commands);
+            }
+        }
+
+        [Fact]
+        public void Cut_and_copy_keys_in_a_text_box_leave_the_port_open_and_the_window_running()
+        {
+            using (Robot_Window window = new Robot_Window())
+            {
+                TextBox ascii = window.Get<TextBox>("txtRFIDascii");
+                MethodInfo processCmdKey = typeof(Control).GetMethod("ProcessCmdKey", BindingFlags.NonPublic | BindingFlags.Instance);
+                foreach (Keys keys in new[] { Keys.Control | Keys.C, Keys.Control | Keys.X })
+                {
+                    Message key = Message.Create(ascii.Handle, 0x100, (IntPtr)(int)(keys & Keys.KeyCode), IntPtr.Zero);
+                    Assert.False((bool)processCmdKey.Invoke(ascii, new object[] { key, keys }));
+                }
+                Assert.Equal("Robot Stopped", window.Click("bStop"));
+                Assert.True(window.Form.Visible);
             }
         }
 
