@@ -516,10 +516,9 @@ namespace OPEN_ROBOT_Class_Library
 				catch (Exception er)
 				{
 					returnStr[0] = er.Message.ToString();
-					// Timeouts are recognised by comparing the exception's message text, so a
-					// localized or reworded message makes every timeout fail at once instead of
-					// retrying. Any other read error also returns without retrying.
-					if (returnStr[0] == "The operation has timed out.")
+					// Timeouts are recognised by the exception's type, whatever its message says.
+					// Any other read error returns without retrying.
+					if (er is TimeoutException)
 					{
 						// With numRetries = 2, a command that keeps timing out is written three
 						// times in all before giving up.
@@ -608,7 +607,7 @@ namespace OPEN_ROBOT_Class_Library
 				catch (Exception er)
 				{
 					returnStr[0] = er.Message.ToString();
-					if (returnStr[0] == "The operation has timed out.")
+					if (er is TimeoutException)
 					{
 						if (retriesDone < numRetries)
 						{
@@ -877,8 +876,12 @@ namespace OPEN_ROBOT_Class_Library
 			}
 
 
-			// intPinNum is not range-checked here. A value outside 0 to 7 throws at the array
-			// write below.
+			// Only pins 0 to 7 are accepted, matching the 8-element bDigitalPins array.
+			if ((intPinNum > 7) || (intPinNum < 0))
+			{
+				return "PIN_NUMBER_RANGE_0_TO_7";
+			}
+
 			string[] returnStr = Send_Data("L" + intPinNum.ToString(), true, true, 'l', timeOut, numRetries);
 
 			if (returnStr[0] != "OK")
