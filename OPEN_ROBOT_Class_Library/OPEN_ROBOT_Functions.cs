@@ -505,7 +505,7 @@ namespace OPEN_ROBOT_Class_Library
 				}
 				catch (Exception e)
 				{
-					returnStr[0] = e.Message.ToString();
+					returnStr[0] = e.Message;
 					return returnStr; /*port was unavail.*/
 				}
 
@@ -515,7 +515,7 @@ namespace OPEN_ROBOT_Class_Library
 				}
 				catch (Exception er)
 				{
-					returnStr[0] = er.Message.ToString();
+					returnStr[0] = er.Message;
 					// Timeouts are recognised by the exception's type, whatever its message says.
 					// Any other read error returns without retrying.
 					if (er is TimeoutException)
@@ -550,7 +550,7 @@ namespace OPEN_ROBOT_Class_Library
 					if (reply.Length > 0 && reply[0] == chrStartChar)
 					{
 						returnStr[0] = "OK";
-						returnStr[1] = reply;;
+						returnStr[1] = reply;
 						break;
 					}
 					else
@@ -597,7 +597,7 @@ namespace OPEN_ROBOT_Class_Library
 				}
 				catch (Exception e)
 				{
-					returnStr[0] = e.Message.ToString();
+					returnStr[0] = e.Message;
 					return returnStr; /*port was unavail.*/
 				}
 				try
@@ -606,7 +606,7 @@ namespace OPEN_ROBOT_Class_Library
 				}
 				catch (Exception er)
 				{
-					returnStr[0] = er.Message.ToString();
+					returnStr[0] = er.Message;
 					if (er is TimeoutException)
 					{
 						if (retriesDone < numRetries)
@@ -782,7 +782,7 @@ namespace OPEN_ROBOT_Class_Library
 			}
 			catch (Exception e)
 			{
-				returnStr[0] = e.Message.ToString();
+				returnStr[0] = e.Message;
 				return returnStr;
 			}
 
