@@ -246,10 +246,9 @@ namespace OPEN_ROBOT_GUI
         /// </summary>
         public void Exit_Application()
         {
-            string statusMsg = "";
             // Close the serial port
-            statusMsg = OpenRobotLib.Close_Serial_Port();
-            // Exit the application fomr
+            OpenRobotLib.Close_Serial_Port();
+            // Exit the application form
             Application.Exit();
         }
 
@@ -411,8 +410,8 @@ namespace OPEN_ROBOT_GUI
             // The level box is limited to 0–255, so the Int16 conversion cannot overflow. Light is
             // checked by default, so the else branch is the default path.
             if (rdoADreflex.Checked)
-                response = OpenRobotLib.Set_AD_Reflex_Level((int)Convert.ToInt16(nmbReflexLevel.Value), 500, numRetries);
-            else response = OpenRobotLib.Set_Light_Reflex_Level((int)Convert.ToInt16(nmbReflexLevel.Value), 500, numRetries);
+                response = OpenRobotLib.Set_AD_Reflex_Level(Convert.ToInt16(nmbReflexLevel.Value), 500, numRetries);
+            else response = OpenRobotLib.Set_Light_Reflex_Level(Convert.ToInt16(nmbReflexLevel.Value), 500, numRetries);
             if (response != "OK")
             {
                 Add_Message(response);
@@ -716,7 +715,7 @@ namespace OPEN_ROBOT_GUI
             }
             catch (Exception ex)
             {
-                MessageBox.Show(ex.Message.ToString());
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -728,7 +727,7 @@ namespace OPEN_ROBOT_GUI
             }
             catch (Exception ex)
             {
-                MessageBox.Show(ex.Message.ToString());
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -740,7 +739,7 @@ namespace OPEN_ROBOT_GUI
             }
             catch (Exception ex)
             {
-                MessageBox.Show(ex.Message.ToString());
+                MessageBox.Show(ex.Message);
             }        
         }
 
